@@ -166,9 +166,9 @@ namespace MidaRo.Rules.Macro.CopyFile
                     }
                 }
 
-                string source = MidaRo.Rules.General.EvaluateDocument.EvaluateDocumentCopyFile.Instance.Evaluate(
+                string source = MidaRo.Rules.Macro.CopyFile.EvaluateDocumentCopyFile.Instance.Evaluate(
                     this.SourceFileName, batchName, batchExportTime, document == null ? 0 : document.Number, document == null ? 0 : document.PageCount, thisIndexFieldValues);
-                string destination = MidaRo.Rules.General.EvaluateDocument.EvaluateDocumentCopyFile.Instance.Evaluate(
+                string destination = MidaRo.Rules.Macro.CopyFile.EvaluateDocumentCopyFile.Instance.Evaluate(
                     this.DestinationFileName, batchName, batchExportTime, document == null ? 0 : document.Number, document == null ? 0 : document.PageCount, thisIndexFieldValues);
                 // if either evaluation is null or empty, nothing is done
                 if (string.IsNullOrEmpty(source) || string.IsNullOrEmpty(destination))
@@ -232,8 +232,8 @@ namespace MidaRo.Rules.Macro.CopyFile
         {
             try
             {
-                MidaRo.Rules.General.EvaluateDocument.EvaluateDocumentCopyFile.Instance.UpdateMenu(null, null, indexFieldNames);
-                return "Copy " + MidaRo.Rules.General.EvaluateDocument.EvaluateDocumentCopyFile.Instance.Localize(this.SourceFileName) + " to " + MidaRo.Rules.General.EvaluateDocument.EvaluateDocumentCopyFile.Instance.Localize(this.DestinationFileName);
+                MidaRo.Rules.Macro.CopyFile.EvaluateDocumentCopyFile.Instance.UpdateMenu(null, null, indexFieldNames);
+                return "Copy " + MidaRo.Rules.Macro.CopyFile.EvaluateDocumentCopyFile.Instance.Localize(this.SourceFileName) + " to " + MidaRo.Rules.Macro.CopyFile.EvaluateDocumentCopyFile.Instance.Localize(this.DestinationFileName);
             }
             catch (Exception)
             {

@@ -85,7 +85,7 @@ namespace MidaRo.Rules.Macro.CopyFolder
     }
     void btnSourceFolder_Click(Object sender,EventArgs e) {
       m_Menu=0;
-      Utilities.ShowMenu(this,btnSourceFolder,popupMenuFolder);
+      GALRANIA.Common.Utilities.ShowMenu(this,btnSourceFolder,popupMenuFolder);
     }
     void txtSourceFolder_EditValueChanged(Object sender,EventArgs e) {
       m_Menu=0;
@@ -106,7 +106,7 @@ namespace MidaRo.Rules.Macro.CopyFolder
     }
     void btnDestinationFolder_Click(Object sender,EventArgs e) {
       m_Menu=1;
-      Utilities.ShowMenu(this,btnDestinationFolder,popupMenuFolder);
+      GALRANIA.Common.Utilities.ShowMenu(this,btnDestinationFolder,popupMenuFolder);
     }
     void txtDestinationFolder_EditValueChanged(Object sender,EventArgs e) {
       m_Menu=1;

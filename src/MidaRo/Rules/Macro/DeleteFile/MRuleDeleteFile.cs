@@ -9,7 +9,7 @@ using MidaRo.Rules.Macro.CopyFile;
 
 namespace MidaRo.Rules.Macro.DeleteFile
 {
-	internal class MRuleDeleteFile : MidaRo.Rules.IMacroRule
+	internal class MRuleDeleteFile : MidaRo.Rules.Macro.IMacroRule
 	{
 		internal bool		  On;
 		internal string		FileName;
