@@ -187,7 +187,7 @@ namespace MidaRo.Rules.Macro.ExecuteCommand
 			try
 			{
 				 labelControl.Text = (m_Batch ? MidaRo.Rules.Macro.CopyFile.EvaluateBatchCopyFile.Instance.Evaluate(MidaRo.Rules.Macro.CopyFile.EvaluateBatchCopyFile.Instance.Normalize(textEdit.Text), "Batch001", m_SetupStart, m_IndexFieldValues) : MidaRo.Rules.Macro.CopyFile.EvaluateDocumentCopyFile.Instance.Evaluate(MidaRo.Rules.Macro.CopyFile.EvaluateDocumentCopyFile.Instance.Normalize(textEdit.Text), "Batch001", m_SetupStart, 12345, 456, m_IndexFieldValues));
-				textEdit.Properties.Appearance.ForeColor = (textEdit.Text.Contains("<") ? Color.Red : labelControl.Appearance.ForeColor);
+				textEdit.Properties.Appearance.ForeColor = (labelControl.Text.Contains("<") ? Color.Red : labelControl.Appearance.ForeColor);
 			}
 			catch (Exception)
 			{
@@ -216,7 +216,7 @@ namespace MidaRo.Rules.Macro.ExecuteCommand
 			try
 			{
 				txtSampleParameters.Text = (m_Batch? EvaluateBatchParameters.Instance.Evaluate(EvaluateBatchParameters.Instance.Normalize(txtParameters.Text), "Batch001", m_SetupStart, m_IndexFieldValues): EvaluateDocumentParameters.Instance.Evaluate(EvaluateDocumentParameters.Instance.Normalize(txtParameters.Text), "Batch001", m_SetupStart, 12345, 456, m_IndexFieldValues));
-				txtParameters.Properties.Appearance.ForeColor = (txtParameters.Text.Contains("<")? Color.Red: txtSampleParameters.Appearance.ForeColor);
+				txtParameters.Properties.Appearance.ForeColor = (txtSampleParameters.Text.Contains("<")? Color.Red: txtSampleParameters.Appearance.ForeColor);
 			}
 			catch (Exception)
 			{
