@@ -25,6 +25,16 @@ namespace DevExpress.XtraEditors
     public class XtraForm : Form
     {
         public readonly FormIconOptions IconOptions = new FormIconOptions();
+
+        // Under Mono, a form that the finalizer disposes still lays out its owner, whose fonts may be gone
+        // by then, and the host crashed on exit. So a closed dialog lets go of the forms it owned (rule
+        // dialogs, message boxes, file dialogs).
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            foreach (var form in OwnedForms)
+                RemoveOwnedForm(form);
+            base.OnFormClosed(e);
+        }
     }
 
     public static class XtraMessageBox
