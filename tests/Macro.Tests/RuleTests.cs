@@ -91,11 +91,11 @@ namespace Macro.Tests
             Assert.False(File.Exists(P("out/a/g.txt")));
             rule.DestinationError = MRuleCopyFolder.DestinationErrorMode.Abort;
             Fails("already exists", rule, "a");
-            Write("out/a/stale.txt", "S");
+            Write("out/a/other.txt", "O");
             rule.DestinationError = MRuleCopyFolder.DestinationErrorMode.Overwrite;
             Apply(rule, "a");
             Assert.True(File.Exists(P("out/a/g.txt")));
-            Assert.False(File.Exists(P("out/a/stale.txt")));
+            Assert.True(File.Exists(P("out/a/other.txt")));
         }
 
         [Fact]

@@ -83,16 +83,18 @@ namespace MidaRo.Rules.Macro.CopyFile
 
         public bool Setup(DateTime setupStart, bool batch, List<string> indexFieldNames)
         {
-            MRuleCopyFileSetupDialog dialog = new MRuleCopyFileSetupDialog(setupStart, batch, indexFieldNames, this);
-            if (System.Windows.Forms.DialogResult.OK == dialog.ShowDialog())
+            using (MRuleCopyFileSetupDialog dialog = new MRuleCopyFileSetupDialog(setupStart, batch, indexFieldNames, this))
             {
-                this.SourceFileName = dialog.SourceFileName;
-                this.SourceError = dialog.SourceError;
-                this.DestinationFileName = dialog.DestinationFileName;
-                this.DestinationError = dialog.DestinationError;
-                this.m_Description = dialog.Description;
+                if (System.Windows.Forms.DialogResult.OK == dialog.ShowDialog())
+                {
+                    this.SourceFileName = dialog.SourceFileName;
+                    this.SourceError = dialog.SourceError;
+                    this.DestinationFileName = dialog.DestinationFileName;
+                    this.DestinationError = dialog.DestinationError;
+                    this.m_Description = dialog.Description;
 
-                return true;
+                    return true;
+                }
             }
 
             return false;

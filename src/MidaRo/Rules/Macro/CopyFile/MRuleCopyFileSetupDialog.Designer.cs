@@ -225,12 +225,14 @@ namespace MidaRo.Rules.Macro.CopyFile
 
             }
 
-            System.Windows.Forms.OpenFileDialog openFileDialog = new System.Windows.Forms.OpenFileDialog();
-            openFileDialog.InitialDirectory = evaluated || !System.IO.File.Exists(txtSourceFileName.Text) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : System.IO.Path.GetDirectoryName(txtSourceFileName.Text);
-
-            if (System.Windows.Forms.DialogResult.OK == openFileDialog.ShowDialog())
+            using (System.Windows.Forms.OpenFileDialog openFileDialog = new System.Windows.Forms.OpenFileDialog())
             {
-                txtSourceFileName.Text = openFileDialog.FileName;
+                openFileDialog.InitialDirectory = evaluated || !System.IO.File.Exists(txtSourceFileName.Text) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : System.IO.Path.GetDirectoryName(txtSourceFileName.Text);
+
+                if (System.Windows.Forms.DialogResult.OK == openFileDialog.ShowDialog())
+                {
+                    txtSourceFileName.Text = openFileDialog.FileName;
+                }
             }
         }
 
@@ -247,12 +249,15 @@ namespace MidaRo.Rules.Macro.CopyFile
 
             }
 
-            System.Windows.Forms.OpenFileDialog openFileDialog = new System.Windows.Forms.OpenFileDialog();
-            openFileDialog.InitialDirectory = evaluated || !System.IO.File.Exists(txtDestinationFileName.Text) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : System.IO.Path.GetDirectoryName(txtDestinationFileName.Text);
-
-            if (System.Windows.Forms.DialogResult.OK == openFileDialog.ShowDialog())
+            using (System.Windows.Forms.OpenFileDialog openFileDialog = new System.Windows.Forms.OpenFileDialog())
             {
-                txtDestinationFileName.Text = openFileDialog.FileName;
+                openFileDialog.InitialDirectory = evaluated || !System.IO.File.Exists(txtDestinationFileName.Text) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : System.IO.Path.GetDirectoryName(txtDestinationFileName.Text);
+                openFileDialog.CheckFileExists = false;
+
+                if (System.Windows.Forms.DialogResult.OK == openFileDialog.ShowDialog())
+                {
+                    txtDestinationFileName.Text = openFileDialog.FileName;
+                }
             }
 
         }

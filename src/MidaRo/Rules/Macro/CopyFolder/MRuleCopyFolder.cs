@@ -188,15 +188,17 @@ namespace MidaRo.Rules.Macro.CopyFolder
     /// </summary>
     public bool Setup(DateTime setupStart, bool batch, List<string> indexFieldNames)
     {
-      MRuleCopyFolderSetupDialog dlg = new MRuleCopyFolderSetupDialog(setupStart, batch, indexFieldNames, this);
-      if (System.Windows.Forms.DialogResult.OK == dlg.ShowDialog())
+      using (MRuleCopyFolderSetupDialog dlg = new MRuleCopyFolderSetupDialog(setupStart, batch, indexFieldNames, this))
       {
-        SourceFolder = dlg.SourceFolder;
-        SourceError = dlg.SourceError;
-        DestinationFolder = dlg.DestinationFolder;
-        DestinationError = dlg.DestinationError;
-        m_Description = dlg.Description;
-        return true;
+        if (System.Windows.Forms.DialogResult.OK == dlg.ShowDialog())
+        {
+          SourceFolder = dlg.SourceFolder;
+          SourceError = dlg.SourceError;
+          DestinationFolder = dlg.DestinationFolder;
+          DestinationError = dlg.DestinationError;
+          m_Description = dlg.Description;
+          return true;
+        }
       }
       return false;
     }
@@ -255,9 +257,7 @@ namespace MidaRo.Rules.Macro.CopyFolder
                 if (Directory.Exists(destinationFolder)) continue; // No copying.
                 break;
               case MRuleCopyFolder.DestinationErrorMode.Overwrite:
-                if (Directory.Exists(destinationFolder))
-                  GALRANIA.Common.Utilities.DeleteDirectory(destinationFolder); // Delete it.
-                break;
+                break; // CopyDirectory overwrites the destination files.
               case MRuleCopyFolder.DestinationErrorMode.Abort:
                 if (Directory.Exists(destinationFolder)) throw new Exception(@"Macro rule 'Copy Folder': Target folder already exists: " + destinationFolder);
                 break;

@@ -98,10 +98,11 @@ namespace MidaRo.Rules.Macro.CopyFolder
       }
       catch(Exception) {
       }
-      FolderBrowserDialog folderBrowserDialog=new FolderBrowserDialog();
-      folderBrowserDialog.SelectedPath=normalized || !System.IO.Directory.Exists(txtSourceFolder.Text)?Environment.GetFolderPath(Environment.SpecialFolder.Personal):txtSourceFolder.Text;
-      if(DialogResult.OK==folderBrowserDialog.ShowDialog()) {
-        txtSourceFolder.Text=folderBrowserDialog.SelectedPath;
+      using(FolderBrowserDialog folderBrowserDialog=new FolderBrowserDialog()) {
+        folderBrowserDialog.SelectedPath=normalized || !System.IO.Directory.Exists(txtSourceFolder.Text)?Environment.GetFolderPath(Environment.SpecialFolder.Personal):txtSourceFolder.Text;
+        if(DialogResult.OK==folderBrowserDialog.ShowDialog()) {
+          txtSourceFolder.Text=folderBrowserDialog.SelectedPath;
+        }
       }
     }
     void btnDestinationFolder_Click(Object sender,EventArgs e) {
@@ -119,10 +120,11 @@ namespace MidaRo.Rules.Macro.CopyFolder
       }
       catch(Exception) {
       }
-      FolderBrowserDialog folderBrowserDialog=new FolderBrowserDialog();
-      folderBrowserDialog.SelectedPath=normalized || !System.IO.Directory.Exists(txtDestinationFolder.Text)?Environment.GetFolderPath(Environment.SpecialFolder.Personal):txtDestinationFolder.Text;
-      if(DialogResult.OK==folderBrowserDialog.ShowDialog()) {
-        txtDestinationFolder.Text=folderBrowserDialog.SelectedPath;
+      using(FolderBrowserDialog folderBrowserDialog=new FolderBrowserDialog()) {
+        folderBrowserDialog.SelectedPath=normalized || !System.IO.Directory.Exists(txtDestinationFolder.Text)?Environment.GetFolderPath(Environment.SpecialFolder.Personal):txtDestinationFolder.Text;
+        if(DialogResult.OK==folderBrowserDialog.ShowDialog()) {
+          txtDestinationFolder.Text=folderBrowserDialog.SelectedPath;
+        }
       }
     }
     void popupMenuFolder_ItemClick(object sender,ItemClickEventArgs e) {

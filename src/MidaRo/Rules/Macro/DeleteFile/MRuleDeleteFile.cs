@@ -123,14 +123,16 @@ namespace MidaRo.Rules.Macro.DeleteFile
 		}
 		public bool Setup(DateTime setupStart, bool batch, List<string> indexFieldNames)
 		{
-			MRuleDeleteFileSetupDialog dlg = new MRuleDeleteFileSetupDialog(setupStart, batch, indexFieldNames, this);
-			if (DialogResult.OK == dlg.ShowDialog())
+			using (MRuleDeleteFileSetupDialog dlg = new MRuleDeleteFileSetupDialog(setupStart, batch, indexFieldNames, this))
 			{
-				FileName = dlg.FileName;
-				Exists   = dlg.Exists;
-				InUse    = dlg.InUse;
-				m_Description = dlg.Description;
-				return true;
+				if (DialogResult.OK == dlg.ShowDialog())
+				{
+					FileName = dlg.FileName;
+					Exists   = dlg.Exists;
+					InUse    = dlg.InUse;
+					m_Description = dlg.Description;
+					return true;
+				}
 			}
 			return false;
 		}

@@ -32,9 +32,11 @@ namespace MidaRo.Rules.Macro.DeleteFile
 
         protected override String Browse(String path, Boolean evaluated)
         {
-            OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.InitialDirectory = evaluated || !System.IO.File.Exists(path) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : System.IO.Path.GetDirectoryName(path);
-            return DialogResult.OK == openFileDialog.ShowDialog() ? openFileDialog.FileName : null;
+            using (OpenFileDialog openFileDialog = new OpenFileDialog())
+            {
+                openFileDialog.InitialDirectory = evaluated || !System.IO.File.Exists(path) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : System.IO.Path.GetDirectoryName(path);
+                return DialogResult.OK == openFileDialog.ShowDialog() ? openFileDialog.FileName : null;
+            }
         }
     }
 }

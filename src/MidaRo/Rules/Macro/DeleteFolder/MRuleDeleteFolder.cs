@@ -108,14 +108,16 @@ namespace MidaRo.Rules.Macro.DeleteFolder
 
     public bool Setup(DateTime setupStart, bool batch, List<string> indexFieldNames)
     {
-      MRuleDeleteFolderSetupDialog dialog = new MRuleDeleteFolderSetupDialog(setupStart, batch, indexFieldNames, this);
-      if (DialogResult.OK == dialog.ShowDialog())
+      using (MRuleDeleteFolderSetupDialog dialog = new MRuleDeleteFolderSetupDialog(setupStart, batch, indexFieldNames, this))
       {
-        this.Folder = dialog.Folder;
-        this.Exists = dialog.Exists;
-        this.InUse = dialog.InUse;
-        this.m_Description = dialog.Description;
-        return true;
+        if (DialogResult.OK == dialog.ShowDialog())
+        {
+          this.Folder = dialog.Folder;
+          this.Exists = dialog.Exists;
+          this.InUse = dialog.InUse;
+          this.m_Description = dialog.Description;
+          return true;
+        }
       }
       return false;
     }

@@ -32,9 +32,11 @@ namespace MidaRo.Rules.Macro.DeleteFolder
 
         protected override String Browse(String path, Boolean evaluated)
         {
-            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-            folderBrowserDialog.SelectedPath = evaluated || !System.IO.Directory.Exists(path) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : path;
-            return DialogResult.OK == folderBrowserDialog.ShowDialog() ? folderBrowserDialog.SelectedPath : null;
+            using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
+            {
+                folderBrowserDialog.SelectedPath = evaluated || !System.IO.Directory.Exists(path) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : path;
+                return DialogResult.OK == folderBrowserDialog.ShowDialog() ? folderBrowserDialog.SelectedPath : null;
+            }
         }
     }
 }

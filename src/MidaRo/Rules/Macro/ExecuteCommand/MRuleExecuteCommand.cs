@@ -165,16 +165,18 @@ namespace MidaRo.Rules.Macro.ExecuteCommand
 
 		public bool Setup(DateTime setupStart, bool batch, List<string> indexFieldNames)
 		{
-			MRuleExecuteCommandSetupDialog dlg = new MRuleExecuteCommandSetupDialog(setupStart, batch, indexFieldNames, this);
-			if (DialogResult.OK == dlg.ShowDialog())
+			using (MRuleExecuteCommandSetupDialog dlg = new MRuleExecuteCommandSetupDialog(setupStart, batch, indexFieldNames, this))
 			{
-				Command = dlg.Command;
-				Parameters = dlg.Parameters;
-				WorkingDirectory = dlg.WorkingDirectory;
-				ShowWindow = dlg.ShowWindow;
-				Wait = dlg.Wait;
-				m_Description = dlg.Description;
-				return true;
+				if (DialogResult.OK == dlg.ShowDialog())
+				{
+					Command = dlg.Command;
+					Parameters = dlg.Parameters;
+					WorkingDirectory = dlg.WorkingDirectory;
+					ShowWindow = dlg.ShowWindow;
+					Wait = dlg.Wait;
+					m_Description = dlg.Description;
+					return true;
+				}
 			}
 			return false;
 		}
@@ -244,15 +246,17 @@ namespace MidaRo.Rules.Macro.ExecuteCommand
 
 					if (string.IsNullOrEmpty(command))
 						continue;
-					Process process = new Process();
-					process.StartInfo.FileName = command;
-					process.StartInfo.Arguments = parameters;
-					if (!string.IsNullOrEmpty(workingDirectory))
-						process.StartInfo.WorkingDirectory = workingDirectory;
-					process.StartInfo.WindowStyle = ShowWindow ? ProcessWindowStyle.Normal : ProcessWindowStyle.Hidden;
-					process.Start();
-					if (Wait)
-						process.WaitForExit();
+					using (Process process = new Process())
+					{
+						process.StartInfo.FileName = command;
+						process.StartInfo.Arguments = parameters;
+						if (!string.IsNullOrEmpty(workingDirectory))
+							process.StartInfo.WorkingDirectory = workingDirectory;
+						process.StartInfo.WindowStyle = ShowWindow ? ProcessWindowStyle.Normal : ProcessWindowStyle.Hidden;
+						process.Start();
+						if (Wait)
+							process.WaitForExit();
+					}
 				}
 				catch (Exception ex)
 				{

@@ -153,11 +153,13 @@ namespace MidaRo.Rules.Macro.ExecuteCommand
 			catch (Exception)
 			{
 			}
-			OpenFileDialog openFileDialog = new OpenFileDialog();
-			openFileDialog.InitialDirectory = ((flag || !System.IO.File.Exists(txtCommand.Text)) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : System.IO.Path.GetDirectoryName(txtCommand.Text));
-			if (DialogResult.OK == openFileDialog.ShowDialog())
+			using (OpenFileDialog openFileDialog = new OpenFileDialog())
 			{
-				txtCommand.Text = openFileDialog.FileName;
+				openFileDialog.InitialDirectory = ((flag || !System.IO.File.Exists(txtCommand.Text)) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : System.IO.Path.GetDirectoryName(txtCommand.Text));
+				if (DialogResult.OK == openFileDialog.ShowDialog())
+				{
+					txtCommand.Text = openFileDialog.FileName;
+				}
 			}
 		}
 
@@ -241,11 +243,13 @@ namespace MidaRo.Rules.Macro.ExecuteCommand
 			catch (Exception)
 			{
 			}
-			FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-			folderBrowserDialog.SelectedPath = (flag ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : txtDirectory.Text);
-			if (DialogResult.OK == folderBrowserDialog.ShowDialog())
+			using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
 			{
-				txtDirectory.Text = folderBrowserDialog.SelectedPath;
+				folderBrowserDialog.SelectedPath = (flag ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : txtDirectory.Text);
+				if (DialogResult.OK == folderBrowserDialog.ShowDialog())
+				{
+					txtDirectory.Text = folderBrowserDialog.SelectedPath;
+				}
 			}
 		}
 

@@ -79,12 +79,14 @@ namespace MidaRo.Rules.Macro.ShowMessage
 
         public bool Setup(DateTime setupStart, bool batch, List<string> indexFieldNames)
         {
-            MRuleShowMessageSetupDialog dlg = new MRuleShowMessageSetupDialog(setupStart, batch, indexFieldNames, this);
-            if (DialogResult.OK == dlg.ShowDialog())
+            using (MRuleShowMessageSetupDialog dlg = new MRuleShowMessageSetupDialog(setupStart, batch, indexFieldNames, this))
             {
-                Message = dlg.Message;
-                m_Description = dlg.Description;
-                return true;
+                if (DialogResult.OK == dlg.ShowDialog())
+                {
+                    Message = dlg.Message;
+                    m_Description = dlg.Description;
+                    return true;
+                }
             }
             return false;
         }
