@@ -191,14 +191,16 @@ namespace DevExpress.XtraTreeList.Nodes
             values.CopyTo(m_Values, 0);
         }
 
-        public object this[TreeListColumn column]
+        // A node holds values for its own tree's columns only.
+        public object this[object column]
         {
-            get { return m_Values[column.Index]; }
+            get { return m_Values[m_TreeList.Columns.IndexOf((DataGridViewColumn)column)]; }
             set
             {
-                m_Values[column.Index] = value;
+                var index = m_TreeList.Columns.IndexOf((DataGridViewColumn)column);
+                m_Values[index] = value;
                 if (m_Row != null)
-                    m_Row.Cells[column.Index].Value = CellValue(value);
+                    m_Row.Cells[index].Value = CellValue(value);
             }
         }
 

@@ -74,7 +74,13 @@ namespace Macro.Tests
                 list.FocusedNode = list.Nodes[0];
                 Click(dialog, "btnMRuleDelete");
                 Assert.Equal("cca", Messages(dialog.RulesAfterBatch));
-                Assert.Equal(new object[] { 1, 2, 3 }, list.Nodes.Select(node => node[list.Columns.Cast<DevExpress.XtraTreeList.Columns.TreeListColumn>().First()]));
+                Assert.Equal(new object[] { 1, 2, 3 }, list.Nodes.Select(node => node[list.Columns[0]]));
+
+                dialog.RulesBeforeBatch = new IMacroRule[] { Rule("x"), Rule("y") };
+                var before = Field<TreeList>(dialog, "lstBRules");
+                before.FocusedNode = before.Nodes[0];
+                Click(dialog, "btnBRuleDelete");
+                Assert.Equal(1, before.Nodes.Single()[before.Columns[0]]);
 
                 Invoke(dialog, "chkMRuleEnabled_CheckedChanged", new CheckEdit { Checked = false });
                 Assert.False(dialog.RulesAfterBatch[0].Enabled);

@@ -1066,7 +1066,7 @@ namespace PrinoNo._3.Dialogs
             lstRules.Nodes.Remove(lstRules.FocusedNode);
             var index = 0;
             foreach (var node in lstRules.Nodes)
-                node[colMNumber] = ++index;
+                node[lstRules.Columns[0]] = ++index;
         }
 
         private void btnActivate_Click(object sender, EventArgs e)
