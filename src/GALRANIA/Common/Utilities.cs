@@ -151,7 +151,7 @@ namespace GALRANIA.Common
                         string text = new string[] { fromClipboard, fromClipboard.Replace("\r\n\r\n", "\r\n") }[retry]; //Remove extra end of lines
                         string header = Serialize(settings, true);
                         var startIndex = text.IndexOf(header, StringComparison.Ordinal);
-                        if (-1 == startIndex) break;
+                        if (-1 == startIndex) continue;
                         string settingsText = text.Substring(startIndex + header.Length);
                         byte[] array = System.Text.Encoding.UTF8.GetBytes(settingsText);
                         using (var memory = new MemoryStream())
@@ -272,6 +272,7 @@ namespace GALRANIA.Common
         internal static string ExpressVer()
         {
             string[] ver = ExpressVersion().Split(new char[] { '.' });
+            if (ver.Length < 2) return string.Empty;
             return string.Format("{0}.{1}", ver[0], ver[1]);
         }
         private static string ExpressVersion()
@@ -295,6 +296,7 @@ namespace GALRANIA.Common
                     if (ix >= expectedVersion.Length) return true;
                     if (productVersion[ix] != expectedVersion[ix]) return false;
                 }
+                return productVersion.Length == expectedVersion.Length;
             }
             return false;
         }
@@ -606,6 +608,7 @@ namespace GALRANIA.Common
         private static void SerializeExporter(Kofax.Eclipse.Base.IExporter exporter, System.Collections.Generic.IDictionary<Guid, Byte[]> exporterSettings)
         {
             Byte[] serializedSettings = SerializeExporter(exporter);
+            if (null == serializedSettings) return; // Keep the saved settings.
             if (exporterSettings.ContainsKey(exporter.Id))
             {
                 exporterSettings[exporter.Id] = serializedSettings;
@@ -627,7 +630,7 @@ namespace GALRANIA.Common
                 }
             }
             catch (Exception) { }
-            return new Byte[0];
+            return null;
         }
 
         internal static string GetTempFileName(string path, ref int fileNameNumber, string fileExtension)
