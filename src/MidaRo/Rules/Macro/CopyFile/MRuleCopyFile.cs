@@ -55,13 +55,13 @@ namespace MidaRo.Rules.Macro.CopyFile
             }
             catch (Exception)
             {
-                MRuleCopyFile file = new MRuleCopyFile();
-                this.On = file.On;
-                this.SourceFileName = file.SourceFileName;
-                this.SourceError = file.SourceError;
-                this.DestinationFileName = file.DestinationFileName;
-                this.DestinationError = file.DestinationError;
-                this.m_Description = file.Description;
+                MRuleCopyFile defaults = new MRuleCopyFile();
+                this.On = defaults.On;
+                this.SourceFileName = defaults.SourceFileName;
+                this.SourceError = defaults.SourceError;
+                this.DestinationFileName = defaults.DestinationFileName;
+                this.DestinationError = defaults.DestinationError;
+                this.m_Description = defaults.Description;
             }
         }
 

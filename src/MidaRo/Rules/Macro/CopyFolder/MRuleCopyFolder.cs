@@ -151,13 +151,13 @@ namespace MidaRo.Rules.Macro.CopyFolder
       }
       catch (Exception)
       {
-        MRuleCopyFolder d = new MRuleCopyFolder();
-        On = d.On;
-        SourceFolder = d.SourceFolder;
-        SourceError = d.SourceError;
-        DestinationFolder = d.DestinationFolder;
-        DestinationError = d.DestinationError;
-        m_Description = d.Description;
+        MRuleCopyFolder defaults = new MRuleCopyFolder();
+        On = defaults.On;
+        SourceFolder = defaults.SourceFolder;
+        SourceError = defaults.SourceError;
+        DestinationFolder = defaults.DestinationFolder;
+        DestinationError = defaults.DestinationError;
+        m_Description = defaults.Description;
       }
     }
 
@@ -205,8 +205,8 @@ namespace MidaRo.Rules.Macro.CopyFolder
 
     public void Apply()
     {
-      bool b = Utilities.UsesBatchInfo(SourceFolder) || Utilities.UsesBatchInfo(DestinationFolder);
-      if (!b) CopyFolder(string.Empty, DateTime.Now, null, new List<string>());
+      bool useBatchInfo = Utilities.UsesBatchInfo(SourceFolder) || Utilities.UsesBatchInfo(DestinationFolder);
+      if (!useBatchInfo) CopyFolder(string.Empty, DateTime.Now, null, new List<string>());
     }
 
 
@@ -226,26 +226,26 @@ namespace MidaRo.Rules.Macro.CopyFolder
       var fieldsUsed = Utilities.IndexFieldsUsed(SourceFolder);
       int splitFieldIndex = -1;
       string[] splitFieldValues = new string[] { string.Empty };
-      foreach (int f in fieldsUsed)
-        if (Utilities.Split(indexFieldValues[f]).Length > 1)
+      foreach (int index in fieldsUsed)
+        if (Utilities.Split(indexFieldValues[index]).Length > 1)
         {
-          splitFieldIndex = f;
+          splitFieldIndex = index;
           splitFieldValues = Utilities.Split(indexFieldValues[splitFieldIndex]);
           break;
         }
-      foreach (string sfv in splitFieldValues)
+      foreach (string value in splitFieldValues)
       {
-        List<string> ifvs;
-        if (splitFieldIndex == -1) ifvs = indexFieldValues;
+        List<string> values;
+        if (splitFieldIndex == -1) values = indexFieldValues;
         else
         {
-          ifvs = new List<string>();
-          for (int i = 0; i < splitFieldIndex; i++) ifvs.Add(indexFieldValues[i]);
-          ifvs.Add(sfv);
-          for (int i = splitFieldIndex + 1; i < indexFieldValues.Count; i++) ifvs.Add(indexFieldValues[i]);
+          values = new List<string>();
+          for (int i = 0; i < splitFieldIndex; i++) values.Add(indexFieldValues[i]);
+          values.Add(value);
+          for (int i = splitFieldIndex + 1; i < indexFieldValues.Count; i++) values.Add(indexFieldValues[i]);
         }
-        string sourceFolder = EvaluateDocumentCopyFile.Instance.Evaluate(SourceFolder, batchName, batchExportTime, document == null ? 0 : document.Number, document == null ? 0 : document.PageCount, ifvs);
-        string destinationFolder = EvaluateDocumentCopyFile.Instance.Evaluate(DestinationFolder, batchName, batchExportTime, document == null ? 0 : document.Number, document == null ? 0 : document.PageCount, ifvs);
+        string sourceFolder = EvaluateDocumentCopyFile.Instance.Evaluate(SourceFolder, batchName, batchExportTime, document == null ? 0 : document.Number, document == null ? 0 : document.PageCount, values);
+        string destinationFolder = EvaluateDocumentCopyFile.Instance.Evaluate(DestinationFolder, batchName, batchExportTime, document == null ? 0 : document.Number, document == null ? 0 : document.PageCount, values);
         if (!string.IsNullOrEmpty(sourceFolder) && !string.IsNullOrEmpty(destinationFolder))
         {
           if (SourceError != SourceErrorMode.Continue || Directory.Exists(sourceFolder))

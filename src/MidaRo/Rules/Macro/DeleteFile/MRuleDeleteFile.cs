@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Kofax.Eclipse.Base;
-using DevExpress.XtraBars;
 
 using MidaRo.Rules.Macro.CopyFile;
 
@@ -58,7 +57,7 @@ namespace MidaRo.Rules.Macro.DeleteFile
 		{
 			try
 			{
-				EvaluateDocumentCopyFile.Instance.UpdateMenu((PopupMenu) null, (ItemClickEventHandler) null, indexFieldNames);
+				EvaluateDocumentCopyFile.Instance.UpdateMenu(null, null, indexFieldNames);
 				return EvaluateDocumentCopyFile.Instance.Localize(FileName);
 			}
 			catch (Exception)
@@ -100,12 +99,12 @@ namespace MidaRo.Rules.Macro.DeleteFile
 			}
 			catch (Exception)
 			{
-				MRuleDeleteFile dflt = new MRuleDeleteFile();
-				On		 = dflt.On;
-				FileName = dflt.FileName;
-				Exists	 = dflt.Exists;
-				InUse	 = dflt.InUse;
-				m_Description = dflt.Description;
+				MRuleDeleteFile defaults = new MRuleDeleteFile();
+				On		 = defaults.On;
+				FileName = defaults.FileName;
+				Exists	 = defaults.Exists;
+				InUse	 = defaults.InUse;
+				m_Description = defaults.Description;
 			}
 		}
 		public void Serialize(GALRANIA.Common.Serializer writer)
@@ -161,16 +160,16 @@ namespace MidaRo.Rules.Macro.DeleteFile
 							    IDocument	document, List<string> indexFieldValues)
 		{
 			// Check for any index field with multiple values
-			int[] lstIndexFieldsUsed = Utilities.IndexFieldsUsed(FileName);
-			int indexFieldMultiValues = -1;
+			int[] indexFieldsUsed = Utilities.IndexFieldsUsed(FileName);
+			int multiValuedIndex = -1;
 			string[] multiValues = new string[] { string.Empty };
-			foreach (int indexField in lstIndexFieldsUsed)
+			foreach (int indexField in indexFieldsUsed)
 			{
 				string[] values = Utilities.Split(indexFieldValues[indexField]);
 				if (1 < values.Length)
 				{
-					indexFieldMultiValues = indexField;
-					multiValues           = Utilities.Split(indexFieldValues[indexFieldMultiValues]);
+					multiValuedIndex = indexField;
+					multiValues      = Utilities.Split(indexFieldValues[multiValuedIndex]);
 					break;
 				}
 			}
@@ -178,19 +177,19 @@ namespace MidaRo.Rules.Macro.DeleteFile
 			{
 				// Prepare indexFieldValues array
 				List<string> indexFieldValuesReplaced;
-				if (-1 == indexFieldMultiValues)
+				if (-1 == multiValuedIndex)
 				{
 					indexFieldValuesReplaced = indexFieldValues;
 				}
 				else
 				{
 					indexFieldValuesReplaced = new List<string>();
-					for (int i = 0; i < indexFieldMultiValues; i++)
+					for (int i = 0; i < multiValuedIndex; i++)
 					{
 						indexFieldValuesReplaced.Add(indexFieldValues[i]);
 					}
 					indexFieldValuesReplaced.Add(value);
-					for (int i = indexFieldMultiValues + 1; i < indexFieldValues.Count; i++)
+					for (int i = multiValuedIndex + 1; i < indexFieldValues.Count; i++)
 					{
 						indexFieldValuesReplaced.Add(indexFieldValues[i]);
 					}

@@ -97,7 +97,7 @@ namespace MidaRo.Rules.Macro.DeleteFolder
 
     public override string ToString()
     {
-      return (this as IRule).Name;
+      return Name;
     }
 
     internal enum ErrorMode
@@ -147,40 +147,39 @@ namespace MidaRo.Rules.Macro.DeleteFolder
     {
       int[] usedIndexFields = Utilities.IndexFieldsUsed(this.Folder);
 
-      int usedIndexF = -1;
-      string[] usedIStrings = new string[] { string.Empty };
+      int multiValuedIndex = -1;
+      string[] multiValues = new string[] { string.Empty };
 
-      foreach (int f in usedIndexFields)
+      foreach (int index in usedIndexFields)
       {
-        string iString = indexFieldValues[f];
-        string[] strings = Utilities.Split(iString);
-        if (strings.Length > 1)
+        string[] values = Utilities.Split(indexFieldValues[index]);
+        if (values.Length > 1)
         {
-          usedIndexF = f;
-          usedIStrings = strings;
+          multiValuedIndex = index;
+          multiValues = values;
           break;
         }
       }
 
-      foreach (string cIndexF in usedIStrings)
+      foreach (string value in multiValues)
       {
-        List<string> cIndexFieldValues;
+        List<string> thisIndexFieldValues;
 
-        if (usedIndexF == -1)
-          cIndexFieldValues = indexFieldValues;
+        if (multiValuedIndex == -1)
+          thisIndexFieldValues = indexFieldValues;
         else
         {
-          cIndexFieldValues = new List<string>();
-          for (int i = 0; i < usedIndexF; i++)
-            cIndexFieldValues.Add(indexFieldValues[i]);
+          thisIndexFieldValues = new List<string>();
+          for (int i = 0; i < multiValuedIndex; i++)
+            thisIndexFieldValues.Add(indexFieldValues[i]);
 
-          cIndexFieldValues.Add(cIndexF);
+          thisIndexFieldValues.Add(value);
 
-          for (int i = usedIndexF + 1; i < indexFieldValues.Count; i++)
-            cIndexFieldValues.Add(indexFieldValues[i]);
+          for (int i = multiValuedIndex + 1; i < indexFieldValues.Count; i++)
+            thisIndexFieldValues.Add(indexFieldValues[i]);
         }
 
-        string folderPath = Rules.Macro.CopyFile.EvaluateDocumentCopyFile.Instance.Evaluate(this.Folder, batchName, batchExportTime, (document == null ? 0 : document.Number), (document == null ? 0 : document.PageCount), cIndexFieldValues);
+        string folderPath = Rules.Macro.CopyFile.EvaluateDocumentCopyFile.Instance.Evaluate(this.Folder, batchName, batchExportTime, (document == null ? 0 : document.Number), (document == null ? 0 : document.PageCount), thisIndexFieldValues);
         if (!string.IsNullOrEmpty(folderPath) && (this.Exists != ErrorMode.Continue || Directory.Exists(folderPath)))
         {
           if (false == Directory.Exists(folderPath))

@@ -87,14 +87,14 @@ namespace MidaRo.Rules.Macro.ExecuteCommand
 			catch (Exception)
 			{
 				// reset to default settings on any deserialization error
-				MRuleExecuteCommand mRuleExport = new MRuleExecuteCommand();
-				On = mRuleExport.On;
-				Command = mRuleExport.Command;
-				Parameters = mRuleExport.Parameters;
-				WorkingDirectory = mRuleExport.WorkingDirectory;
-				ShowWindow = mRuleExport.ShowWindow;
-				Wait = mRuleExport.Wait;
-				m_Description = mRuleExport.Description;
+				MRuleExecuteCommand defaults = new MRuleExecuteCommand();
+				On = defaults.On;
+				Command = defaults.Command;
+				Parameters = defaults.Parameters;
+				WorkingDirectory = defaults.WorkingDirectory;
+				ShowWindow = defaults.ShowWindow;
+				Wait = defaults.Wait;
+				m_Description = defaults.Description;
 			}
 		}
 
@@ -207,31 +207,31 @@ namespace MidaRo.Rules.Macro.ExecuteCommand
 
 		private void ExecuteCommand(string batchName, DateTime batchExportTime, IDocument document, List<string> indexFieldValues)
 		{
-			int[] indexsFilesUsed = Utilities.IndexFieldsUsed(Parameters);
-			int iField2Use = -1;
-			string[] indexFields = { string.Empty };
-			foreach (int iIndexFile in indexsFilesUsed)
+			int[] indexFieldsUsed = Utilities.IndexFieldsUsed(Parameters);
+			int multiValuedIndex = -1;
+			string[] multiValues = { string.Empty };
+			foreach (int index in indexFieldsUsed)
 			{
-				if (Utilities.Split(indexFieldValues[iIndexFile]).Length > 1)
+				if (Utilities.Split(indexFieldValues[index]).Length > 1)
 				{
-					iField2Use = iIndexFile;
-					indexFields = Utilities.Split(indexFieldValues[iField2Use]);
+					multiValuedIndex = index;
+					multiValues = Utilities.Split(indexFieldValues[multiValuedIndex]);
 					break;
 				}
 			}
 
-			foreach (string indexField in indexFields)
+			foreach (string value in multiValues)
 			{
 				List<string> values = null;
-				if (-1 == iField2Use)
+				if (-1 == multiValuedIndex)
 					values = indexFieldValues;
 				else
 				{
 					values = new List<string>();
-					for (int i = 0; i < iField2Use; i++)
+					for (int i = 0; i < multiValuedIndex; i++)
 						values.Add(indexFieldValues[i]);
-					values.Add(indexField);
-					for (int i = iField2Use + 1; i < indexFieldValues.Count; i++)
+					values.Add(value);
+					for (int i = multiValuedIndex + 1; i < indexFieldValues.Count; i++)
 						values.Add(indexFieldValues[i]);
 				}
 

@@ -36,10 +36,10 @@ namespace MidaRo.Rules.Macro.ShowMessage
             }
             catch (Exception)
             {
-                MRuleShowMessage dflt = new MRuleShowMessage();
-                On = dflt.On;
-                Message = dflt.Message;
-                m_Description = dflt.Description;
+                MRuleShowMessage defaults = new MRuleShowMessage();
+                On = defaults.On;
+                Message = defaults.Message;
+                m_Description = defaults.Description;
             }
         }
 
