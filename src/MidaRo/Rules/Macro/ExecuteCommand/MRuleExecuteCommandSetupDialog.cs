@@ -24,7 +24,7 @@ namespace MidaRo.Rules.Macro.ExecuteCommand
 
 		private LabelControl lblDescription;
 
-		private SimpleButton btnParamaters;
+		private SimpleButton btnParameters;
 
 		private SimpleButton btnCancel;
 
@@ -145,17 +145,17 @@ namespace MidaRo.Rules.Macro.ExecuteCommand
 
 		private void btnBrowseCommand_Click(object sender, EventArgs e)
 		{
-			bool flag = false;
+			bool evaluated = false;
 			try
 			{
-				flag = (Command.Trim('"') != txtCommand.Text);
+				evaluated = (Command.Trim('"') != txtCommand.Text);
 			}
 			catch (Exception)
 			{
 			}
 			using (OpenFileDialog openFileDialog = new OpenFileDialog())
 			{
-				openFileDialog.InitialDirectory = ((flag || !System.IO.File.Exists(txtCommand.Text)) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : System.IO.Path.GetDirectoryName(txtCommand.Text));
+				openFileDialog.InitialDirectory = ((evaluated || !System.IO.File.Exists(txtCommand.Text)) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : System.IO.Path.GetDirectoryName(txtCommand.Text));
 				if (DialogResult.OK == openFileDialog.ShowDialog())
 				{
 					txtCommand.Text = openFileDialog.FileName;
@@ -205,7 +205,7 @@ namespace MidaRo.Rules.Macro.ExecuteCommand
 
 		private void btnParameters_Click(object sender, EventArgs e)
 		{
-			GALRANIA.Common.Utilities.ShowMenu(this, btnParamaters, popupMenuParameters);
+			GALRANIA.Common.Utilities.ShowMenu(this, btnParameters, popupMenuParameters);
 		}
 
 		private void popupMenuParameters_ItemClick(object sender, ItemClickEventArgs e)
@@ -235,17 +235,17 @@ namespace MidaRo.Rules.Macro.ExecuteCommand
 
 		private void btnBrowseDirectory_Click(object sender, EventArgs e)
 		{
-			bool flag = false;
+			bool evaluated = false;
 			try
 			{
-				flag = (WorkingDirectory.Trim('"') != txtDirectory.Text);
+				evaluated = (WorkingDirectory.Trim('"') != txtDirectory.Text);
 			}
 			catch (Exception)
 			{
 			}
 			using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
 			{
-				folderBrowserDialog.SelectedPath = (flag ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : txtDirectory.Text);
+				folderBrowserDialog.SelectedPath = (evaluated ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : txtDirectory.Text);
 				if (DialogResult.OK == folderBrowserDialog.ShowDialog())
 				{
 					txtDirectory.Text = folderBrowserDialog.SelectedPath;
@@ -285,17 +285,17 @@ namespace MidaRo.Rules.Macro.ExecuteCommand
 				}
 				else
 				{
-					List<FakePage> list = new List<FakePage>();
+					List<FakePage> pages = new List<FakePage>();
 					for (int i = 1; i <= 10; i++)
 					{
-						list.Add(new FakePage(i, string.Empty));
+						pages.Add(new FakePage(i, string.Empty));
 					}
-					mRuleExecuteCommand.Apply("Batch001", m_SetupStart, new FakeDocument(12345, list), m_IndexFieldValues);
+					mRuleExecuteCommand.Apply("Batch001", m_SetupStart, new FakeDocument(12345, pages), m_IndexFieldValues);
 				}
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				XtraMessageBox.Show(ex2.Message, Text);
+				XtraMessageBox.Show(ex.Message, Text);
 			}
 		}
 
@@ -315,9 +315,9 @@ namespace MidaRo.Rules.Macro.ExecuteCommand
 				}
 				base.DialogResult = DialogResult.OK;
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				XtraMessageBox.Show(ex2.Message, Text);
+				XtraMessageBox.Show(ex.Message, Text);
 			}
 		}
 
@@ -339,7 +339,7 @@ namespace MidaRo.Rules.Macro.ExecuteCommand
 			DevExpress.Utils.ToolTipItem toolTipItem2 = new DevExpress.Utils.ToolTipItem();
 			this.txtSampleParameters = new DevExpress.XtraEditors.LabelControl();
 			this.lblDescription = new DevExpress.XtraEditors.LabelControl();
-			this.btnParamaters = new DevExpress.XtraEditors.SimpleButton();
+			this.btnParameters = new DevExpress.XtraEditors.SimpleButton();
 			this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
 			this.btnOK = new DevExpress.XtraEditors.SimpleButton();
 			this.txtParameters = new DevExpress.XtraEditors.TextEdit();
@@ -395,13 +395,13 @@ namespace MidaRo.Rules.Macro.ExecuteCommand
 			this.lblDescription.Size = new System.Drawing.Size(57, 13);
 			this.lblDescription.TabIndex = 0;
 			this.lblDescription.Text = "&Description:";
-			this.btnParamaters.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
-			this.btnParamaters.Location = new System.Drawing.Point(653, 86);
-			this.btnParamaters.Name = "btnParamaters";
-			this.btnParamaters.Size = new System.Drawing.Size(90, 23);
-			this.btnParamaters.TabIndex = 10;
-			this.btnParamaters.Text = "S&etup...";
-			this.btnParamaters.Click += new System.EventHandler(btnParameters_Click);
+			this.btnParameters.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
+			this.btnParameters.Location = new System.Drawing.Point(653, 86);
+			this.btnParameters.Name = "btnParameters";
+			this.btnParameters.Size = new System.Drawing.Size(90, 23);
+			this.btnParameters.TabIndex = 10;
+			this.btnParameters.Text = "S&etup...";
+			this.btnParameters.Click += new System.EventHandler(btnParameters_Click);
 			this.btnCancel.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
 			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.btnCancel.Location = new System.Drawing.Point(653, 244);
@@ -617,7 +617,7 @@ namespace MidaRo.Rules.Macro.ExecuteCommand
 			base.Controls.Add(this.lblCommand);
 			base.Controls.Add(this.txtSampleParameters);
 			base.Controls.Add(this.lblDescription);
-			base.Controls.Add(this.btnParamaters);
+			base.Controls.Add(this.btnParameters);
 			base.Controls.Add(this.btnCancel);
 			base.Controls.Add(this.btnOK);
 			base.Controls.Add(this.txtParameters);
