@@ -125,8 +125,7 @@ namespace GALRANIA.Common
                 {
                     serializer.Write("=========================");
                     serializer.Write(ClipboardTitle);
-                    string label = settings.Label;
-                    serializer.Write(label);
+                    serializer.Write(settings.Label);
                     serializer.Write(settings.TypeId);
                     if (!headerOnly)
                     {
@@ -222,16 +221,16 @@ namespace GALRANIA.Common
         internal static void CopyDirectory(string sourcePath, string destinationPath)
         {
             Directory.CreateDirectory(destinationPath);
-            foreach (var fileSystemInfo in Directory.GetFileSystemEntries(sourcePath))
+            foreach (var entry in Directory.GetFileSystemEntries(sourcePath))
             {
-                string destFileName = Path.Combine(destinationPath, Path.GetFileName(fileSystemInfo));
-                if (Directory.Exists(fileSystemInfo))
+                string destFileName = Path.Combine(destinationPath, Path.GetFileName(entry));
+                if (Directory.Exists(entry))
                 {
-                    CopyDirectory(fileSystemInfo, destFileName);
+                    CopyDirectory(entry, destFileName);
                 }
                 else
                 {
-                    CopyFile(fileSystemInfo, destFileName);
+                    CopyFile(entry, destFileName);
                 }
             }
         }
@@ -702,7 +701,7 @@ namespace GALRANIA.Common
             return numberOfPages;
         }
 
-        internal static int BatchSheeNumber(IBatch batch)
+        internal static int BatchSheetCount(IBatch batch)
         {
             int sheets = 0;
             for (int ixDocument = 0; ixDocument < batch.DocumentCount; ixDocument++)
